@@ -1,0 +1,9 @@
+namespace PropertyTools.Wpf
+{
+    /// <summary>
+    /// Defines the editor that owns the property view models.
+    /// </summary>
+    public class PropertyEditor
+    {
+    }
+}
