@@ -123,8 +123,7 @@ namespace PropertyTools.Wpf
         {
             // Values arrive from the editor in editor form and must be converted back before they
             // reach the underlying property.
-            object v = this.Converter.ConvertToProperty(value);
-            base.SetValue(instance, v);
+            base.SetValue(instance, this.Converter.ConvertToProperty(value));
         }
 
         /// <summary>
@@ -136,10 +135,9 @@ namespace PropertyTools.Wpf
         /// </returns>
         protected override object GetValue(object instance)
         {
-            object v = base.GetValue(instance);
             // The stored value is read first and then converted, so the editor always receives the
             // converter's editor form.
-            return this.Converter.ConvertToEditor(v);
+            return this.Converter.ConvertToEditor(base.GetValue(instance));
         }
     }
 }
