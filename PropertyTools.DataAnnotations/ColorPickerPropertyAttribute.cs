@@ -19,11 +19,11 @@ namespace PropertyTools.DataAnnotations
             this.SelectedColor = Color.FromArgb(0, 0, 0, 0);
             LoggerLibrary.ActionLogger.GetInstance.Log("PropertyTools_NET40", "SpinnableAttribute", "SpinnableAttribute", "Finish");
         }
-        public ColorPickerPropertyAttribute(Color? fs)
+        public ColorPickerPropertyAttribute(Color? selectedColor)
         {
             LoggerLibrary.ActionLogger.GetInstance.Log("PropertyTools_NET40", "FormatStringAttribute", "FormatStringAttribute", "Begin");
             // A null value is stored as given, with no fallback to transparent black.
-            this.SelectedColor = fs;
+            this.SelectedColor = selectedColor;
             LoggerLibrary.ActionLogger.GetInstance.Log("PropertyTools_NET40", "FormatStringAttribute", "FormatStringAttribute", "Finish");
         }
         /// <summary>
