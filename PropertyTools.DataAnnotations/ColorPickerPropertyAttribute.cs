@@ -6,7 +6,6 @@ namespace PropertyTools.DataAnnotations
 {
     /// <summary>
     ///    Used to annotate properties that should be value colorpicker.
-
     /// </summary>
     [AttributeUsage(AttributeTargets.All)]
     public class ColorPickerPropertyAttribute : Attribute

@@ -3,7 +3,7 @@ namespace PropertyTools.Wpf
     using System;
 
     /// <summary>
-    /// Defines an attribute thet sets the converter type for a property.
+    /// Defines an attribute that sets the converter type for a property.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class ConvertableAttribute : Attribute
